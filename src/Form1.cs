@@ -233,7 +233,7 @@ namespace alubmBuilder
 				previewPictureBox.Top = 0;
 				previewPictureBox.Left = 0;
 
-				string shortName = pictureFile.Substring(pictureFile.LastIndexOf('\\'),pictureFile.Length-pictureFile.LastIndexOf('\\'));
+				string shortName = pictureFile.Substring(pictureFile.LastIndexOf(Path.DirectorySeparatorChar),pictureFile.Length-pictureFile.LastIndexOf(Path.DirectorySeparatorChar));
 				shortName = shortName.Substring(1,shortName.Length-1);
 				txtPreviewLabel.Text="預覽："+shortName + " (" +preview.Width+ "x" + preview.Height + ")";
 			}
@@ -288,7 +288,7 @@ namespace alubmBuilder
 			SetText(progressBar.Value + "% - 產生組態檔...");
 
 			//開始製作相簿：config.asp
-			StreamWriter sw  = File.CreateText(savePath + "\\" + "config.asp");
+			StreamWriter sw  = File.CreateText(savePath + Path.DirectorySeparatorChar + "config.asp");
 			// A double quote in the title would end the VBScript string literal in config.asp.
 			// Both characters are replaced with spaces.
 			albumTitle = albumTitle.Replace('"',' ');
@@ -312,10 +312,10 @@ namespace alubmBuilder
 			for(int i=0;i<photoCount;i++)
 			{
 				tempFileName = fileList.GetItemText(fileList.Items[i]);
-				// Expects a full path that contains a backslash. The first step keeps the path
-				// from the last backslash, and the second drops the backslash. Example:
-				// "C:\pics\a.jpg" gives "\a.jpg", then "a.jpg".
-				shortName = tempFileName.Substring(tempFileName.LastIndexOf('\\'),tempFileName.Length-tempFileName.LastIndexOf('\\'));
+				// Expects a full path that contains the directory separator. The first step keeps
+				// the path from the last separator, and the second drops the separator. Example:
+				// "C:\pics\a.jpg" gives "\a.jpg", then "a.jpg" (on Mono, "/pics/a.jpg" the same).
+				shortName = tempFileName.Substring(tempFileName.LastIndexOf(Path.DirectorySeparatorChar),tempFileName.Length-tempFileName.LastIndexOf(Path.DirectorySeparatorChar));
 				shortName = shortName.Substring(1,shortName.Length-1);
 				// The short name is also the file name written to the images folder. Two sources
 				// with the same name from different folders write the same target, and the later
@@ -326,7 +326,7 @@ namespace alubmBuilder
 			sw.Close();
 			
 			// Does nothing if the folder already exists.
-			Directory.CreateDirectory(savePath + "\\" + imageDir);
+			Directory.CreateDirectory(savePath + Path.DirectorySeparatorChar + imageDir);
 
 			SetText(progressBar.Value + "% - 處理圖片...");
 			for(int i=0;i<photoCount;i++)
@@ -337,7 +337,7 @@ namespace alubmBuilder
 				SetProgressValue(progressBar.Value + 90/photoCount);
 				//計算縮圖的大小
 				tempFileName = fileList.GetItemText(fileList.Items[i]);
-				shortName = tempFileName.Substring(tempFileName.LastIndexOf('\\'),tempFileName.Length-tempFileName.LastIndexOf('\\'));
+				shortName = tempFileName.Substring(tempFileName.LastIndexOf(Path.DirectorySeparatorChar),tempFileName.Length-tempFileName.LastIndexOf(Path.DirectorySeparatorChar));
 				shortName = shortName.Substring(1,shortName.Length-1);
 
 				SetText(progressBar.Value + "% - 處理圖片" + shortName);
@@ -359,29 +359,29 @@ namespace alubmBuilder
 				if(preview.Height > intThumbSize.Value || preview.Width > intThumbSize.Value)
 				{
 					pThumbnail = resizeImage(preview,thumbSize);
-					pThumbnail.Save(savePath + "\\" + imageDir + "\\"+thumbPrefix+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
+					pThumbnail.Save(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				else
 				{
 					// File.Copy without overwrite throws if the target exists, so any old copy is
 					// removed first.
-					if(File.Exists(savePath + "\\" + imageDir + "\\"+thumbPrefix+shortName)){
-						File.Delete(savePath + "\\" + imageDir + "\\"+thumbPrefix+shortName);
+					if(File.Exists(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName)){
+						File.Delete(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName);
 					}
-					File.Copy(tempFileName,savePath + "\\" + imageDir + "\\"+thumbPrefix+shortName);
+					File.Copy(tempFileName,savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName);
 				}
 				// 產生檢視的影像大小
 				if(preview.Height > intSingleImageSize.Value || preview.Width > intSingleImageSize.Value)
 				{
 					sourceImg = resizeImage(preview,singleSize);
-					sourceImg.Save(savePath + "\\" + imageDir + "\\"+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
+					sourceImg.Save(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
 				}
 				else
 				{
-					if(File.Exists(savePath + "\\" + imageDir + "\\"+shortName)){
-						File.Delete(savePath + "\\" + imageDir + "\\"+shortName);
+					if(File.Exists(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName)){
+						File.Delete(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName);
 					}
-					File.Copy(tempFileName,savePath + "\\" + imageDir + "\\"+shortName);
+					File.Copy(tempFileName,savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName);
 				}
 				if(pThumbnail != null) pThumbnail.Dispose();
 				if(sourceImg != null) sourceImg.Dispose();
@@ -393,14 +393,14 @@ namespace alubmBuilder
 				SetProgressValue(progressBar.Value + 1);
 				SetText(progressBar.Value + "% - 複製網頁" + aspFile[i]);
 				try{
-					if(File.Exists(savePath + "\\" + aspFile[i]))
+					if(File.Exists(savePath + Path.DirectorySeparatorChar + aspFile[i]))
 					{
-						File.Delete(savePath + "\\" + aspFile[i]);
+						File.Delete(savePath + Path.DirectorySeparatorChar + aspFile[i]);
 					}
 					// Templates are read from the working directory captured when the form was
 					// created. A failed copy shows a message, and the remaining files are still
 					// tried.
-					File.Copy(currentDir + "\\" + templateFolder + "\\" + aspFile[i],savePath + "\\" + aspFile[i]);
+					File.Copy(currentDir + Path.DirectorySeparatorChar + templateFolder + Path.DirectorySeparatorChar + aspFile[i],savePath + Path.DirectorySeparatorChar + aspFile[i]);
 				}catch(Exception ex){
 					System.Windows.Forms.MessageBox.Show("複製"+aspFile[i]+"檔案失敗",ex.Message);
 				}
