@@ -46,10 +46,10 @@ static class Ui
 		return new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.None);
 	}
 
-	/// <summary>The dialog's OK: its AcceptButton.</summary>
+	/// <summary>The dialog's OK: its AcceptButton, or else its button named OK.</summary>
 	public static void Accept(Form dialog)
 	{
-		((IButtonControl)dialog.AcceptButton).PerformClick();
+		(dialog.AcceptButton ?? Controls(dialog).OfType<Button>().First(b => b.Text == "OK")).PerformClick();
 	}
 
 	/// <summary>
@@ -101,9 +101,10 @@ static class Ui
 		return said;
 	}
 
-	/// <summary>Clicks 產生相簿 and pumps messages until the album's worker thread ends.</summary>
+	/// <summary>On the third tab, clicks 產生相簿 and pumps messages until the album's worker thread ends.</summary>
 	public static List<string> MakeAlbum(Form1 form)
 	{
+		Get<TabControl>(form, "tabControl").SelectedIndex = 2;
 		return Answering(() =>
 		{
 			Get<Button>(form, "makeAlbumBtn").PerformClick();
@@ -132,12 +133,12 @@ static class Ui
 	static string Said(Form dialog)
 	{
 		FieldInfo text = dialog.GetType().GetField("msgbox_text", Hidden);
-		return text != null ? (string)text.GetValue(dialog) : string.Join(" ", Texts(dialog));
+		return text != null ? (string)text.GetValue(dialog) : string.Join(" ", Controls(dialog).Select(c => c.Text));
 	}
 
-	static IEnumerable<string> Texts(Control control)
+	static IEnumerable<Control> Controls(Control control)
 	{
-		return new[] { control.Text }.Concat(control.Controls.Cast<Control>().SelectMany(Texts));
+		return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Controls));
 	}
 }
 
