@@ -6,6 +6,11 @@ using Xunit;
 
 public class ColourTests
 {
+	static int Rgb(Color color)
+	{
+		return color.ToArgb() & 0xFFFFFF;
+	}
+
 	[Fact]
 	public void TypedHexCodesAreTidiedAndColourTheSwatchesAndThePreview()
 	{
@@ -14,22 +19,22 @@ public class ColourTests
 			TextBox fontHex = Ui.Get<TextBox>(form, "txtFontColorHex");
 			fontHex.Text = " #a0b1c2 ";
 			Assert.Equal("#A0B1C2", fontHex.Text);
-			Assert.Equal(0xA0B1C2, Ui.Get<TextBox>(form, "fontColor").BackColor.ToArgb() & 0xFFFFFF);
-			Assert.Equal(0xA0B1C2, Ui.Get<Label>(form, "webPreviewTxt1").ForeColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0xA0B1C2, Rgb(Ui.Get<TextBox>(form, "fontColor").BackColor));
+			Assert.Equal(0xA0B1C2, Rgb(Ui.Get<Label>(form, "webPreviewTxt1").ForeColor));
 
 			Ui.Get<TextBox>(form, "txtBgColorHex").Text = " #0a0b0c";
-			Assert.Equal(0x0A0B0C, Ui.Get<TextBox>(form, "bgColor").BackColor.ToArgb() & 0xFFFFFF);
-			Assert.Equal(0x0A0B0C, Ui.Get<Panel>(form, "webPreviewPanel").BackColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0x0A0B0C, Rgb(Ui.Get<TextBox>(form, "bgColor").BackColor));
+			Assert.Equal(0x0A0B0C, Rgb(Ui.Get<Panel>(form, "webPreviewPanel").BackColor));
 
 			Ui.Get<TextBox>(form, "txtLinkHoverHex").Text = "#ff0000 ";
-			Assert.Equal(0xFF0000, Ui.Get<TextBox>(form, "linkHoverColor").BackColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0xFF0000, Rgb(Ui.Get<TextBox>(form, "linkHoverColor").BackColor));
 
 			Label link = Ui.Get<Label>(form, "webPreviewTxt2");
-			Assert.Equal(0xA0B1C2, link.ForeColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0xA0B1C2, Rgb(link.ForeColor));
 			Ui.Raise(link, "MouseHover", EventArgs.Empty);
-			Assert.Equal(0xFF0000, link.ForeColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0xFF0000, Rgb(link.ForeColor));
 			Ui.Raise(link, "MouseLeave", EventArgs.Empty);
-			Assert.Equal(0xA0B1C2, link.ForeColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0xA0B1C2, Rgb(link.ForeColor));
 		}
 	}
 
@@ -40,7 +45,7 @@ public class ColourTests
 		{
 			var said = Ui.Answering(() => Ui.Get<TextBox>(form, "txtFontColorHex").Text = "#12G456");
 			Assert.StartsWith("勿輸入0~9,A~F以外的字", Assert.Single(said));
-			Assert.Equal(0x777777, Ui.Get<TextBox>(form, "fontColor").BackColor.ToArgb() & 0xFFFFFF);
+			Assert.Equal(0x777777, Rgb(Ui.Get<TextBox>(form, "fontColor").BackColor));
 		}
 	}
 
