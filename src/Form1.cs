@@ -60,6 +60,7 @@ namespace alubmBuilder
 		private string savePath;
 		private int pageSize;
 		private int photoCount;
+		private object[] photoFiles;		// 按下產生相簿時的圖片清單
 		private bool previewFlag = true;
 		private System.Drawing.Image pThumbnail;
 		private System.Drawing.Image sourceImg;
@@ -75,11 +76,13 @@ namespace alubmBuilder
 
 		/// <summary>
 		/// Called from the worker thread, these helpers re-enter themselves through Invoke on the
-		/// UI thread. Invoke blocks until the control has been updated.
+		/// UI thread. Invoke blocks until the control has been updated. They ask the form, whose
+		/// handle exists, because a still hidden control has none and would then be created on the
+		/// worker thread.
 		/// </summary>
 		private void SetTxtMakingStatVisible(bool flag)
 		{
-			if (txtMakingStat.InvokeRequired)
+			if (this.InvokeRequired)
 			{
 				SetVisibleCallback d = new SetVisibleCallback(SetTxtMakingStatVisible);
 				this.Invoke(d, new object[] { flag });
@@ -91,7 +94,7 @@ namespace alubmBuilder
 		}
 		private void SetProgressBarVisible(bool flag)
 		{
-			if (progressBar.InvokeRequired)
+			if (this.InvokeRequired)
 			{
 				SetVisibleCallback d = new SetVisibleCallback(SetProgressBarVisible);
 				this.Invoke(d, new object[] { flag });
@@ -104,7 +107,7 @@ namespace alubmBuilder
 
 		private void SetText(string txt)
 		{
-			if (txtMakingStat.InvokeRequired)
+			if (this.InvokeRequired)
 			{
 				SetTextCallback d = new SetTextCallback(SetText);
 				this.Invoke(d, new object[] { txt });
@@ -117,7 +120,7 @@ namespace alubmBuilder
 
 		private void SetProgressValue(int value)
 		{
-			if (progressBar.InvokeRequired)
+			if (this.InvokeRequired)
 			{
 				SetProgressValueCallback d = new SetProgressValueCallback(SetProgressValue);
 				this.Invoke(d, new object[] { value });
@@ -125,6 +128,18 @@ namespace alubmBuilder
 			else
 			{
 				progressBar.Value = value;
+			}
+		}
+		private void SetMakeAlbumBtnEnabled(bool flag)
+		{
+			if (this.InvokeRequired)
+			{
+				SetVisibleCallback d = new SetVisibleCallback(SetMakeAlbumBtnEnabled);
+				this.Invoke(d, new object[] { flag });
+			}
+			else
+			{
+				makeAlbumBtn.Enabled = flag;
 			}
 		}
 		private System.Windows.Forms.Panel webPreviewPanel;
@@ -219,14 +234,17 @@ namespace alubmBuilder
 					return;
 				}
 				previewPictureBox.SetBounds(0,0,preview.Width,preview.Height);
+				if(previewPictureBox.Image != null) previewPictureBox.Image.Dispose();
 				previewPictureBox.Image = preview;
-				// Scales only by the panel height, whenever either image side is larger than
-				// either panel side. Example: in a 316 x 208 panel, a 1600 x 1200 photo gets ratio
-				// 0.173 and is shown at 277 x 208.
+				// Scales by the smaller of the two side ratios, so the whole photo fits the panel,
+				// whenever either image side is larger than either panel side. Example: in a
+				// 316 x 208 panel, a 1600 x 1200 photo gets ratio 0.173 and is shown at 277 x 208,
+				// and a 1600 x 800 photo gets 0.1975 and is shown at 316 x 158.
 				if(preview.Height > previewPanel.Height || preview.Height > previewPanel.Width 
 					|| preview.Width > previewPanel.Height || preview.Width > previewPanel.Width)
 				{
-					double sizeRatio = (double)previewPanel.Height / (double)preview.Height;
+					double sizeRatio = Math.Min((double)previewPanel.Height / (double)preview.Height,
+						(double)previewPanel.Width / (double)preview.Width);
 					previewPictureBox.Width = (int)(preview.Width * sizeRatio);
 					previewPictureBox.Height = (int)(preview.Height * sizeRatio);
 				}
@@ -257,159 +275,173 @@ namespace alubmBuilder
 				return;
 			}
 
+			// 相簿做完才會再啟用按鈕；清單在製作期間仍可修改，所以執行緒用的是這時的複本
 			makeAlbumBtn.Enabled = false;
+			photoFiles = new object[fileList.Items.Count];
+			fileList.Items.CopyTo(photoFiles,0);
 			makeAlbumTh = new Thread(makeAlbum);
 			makeAlbumTh.Start();
-			
-			makeAlbumBtn.Enabled = true;
 
 		}
 		//產生相簿實作部分
 		private void makeAlbum()
 		{		
-			savePath = txtSavePath.Text;
+			try
+			{
+				// 寫檔失敗（資料夾不存在、唯讀、檔案被占用或磁碟已滿）時顯示訊息，不讓例外結束整個程式
+				savePath = txtSavePath.Text;
 
-			SetTxtMakingStatVisible(true);
+				SetTxtMakingStatVisible(true);
 
-			SetProgressBarVisible(true);
+				SetProgressBarVisible(true);
 			
-			// 其他相關參數
-			photoCount = fileList.Items.Count;		// 圖片個數
-			col = (int)intAlbumCol.Value;									
-			row = (int)intAlbumRow.Value;
-			// Ceiling division for the page count. Rows and columns are at least 1, so the divisor
-			// is never zero. Example: 16 photos in a 5 x 3 grid give 16/15 = 1 with remainder 1,
-			// so 2 pages.
-			pageSize = ( (photoCount % (col*row))==0 ) ? 
-				photoCount/(col*row) : ( photoCount/(col*row) )+1;			// 總頁數
-			albumTitle = txtAlbumTitle.Text;										
+				// 其他相關參數
+				photoCount = photoFiles.Length;		// 圖片個數
+				col = (int)intAlbumCol.Value;									
+				row = (int)intAlbumRow.Value;
+				// Ceiling division for the page count. Rows and columns are at least 1, so the divisor
+				// is never zero. Example: 16 photos in a 5 x 3 grid give 16/15 = 1 with remainder 1,
+				// so 2 pages.
+				pageSize = ( (photoCount % (col*row))==0 ) ? 
+					photoCount/(col*row) : ( photoCount/(col*row) )+1;			// 總頁數
+				albumTitle = txtAlbumTitle.Text;										
 
-			SetProgressValue(5);
-			SetText(progressBar.Value + "% - 產生組態檔...");
+				SetProgressValue(5);
+				SetText(progressBar.Value + "% - 產生組態檔...");
 
-			//開始製作相簿：config.asp
-			StreamWriter sw  = File.CreateText(savePath + Path.DirectorySeparatorChar + "config.asp");
-			// A double quote in the title would end the VBScript string literal in config.asp.
-			// Both characters are replaced with spaces.
-			albumTitle = albumTitle.Replace('"',' ');
-			albumTitle = albumTitle.Replace('\\',' ');
-			sw.WriteLine("<%");
-			sw.WriteLine("album_title = \"" + albumTitle + "\"");
-			sw.WriteLine("row = " + row);
-			sw.WriteLine("col = " + col);
-			sw.WriteLine("photo_count = " + photoCount);
-			sw.WriteLine("page_size = " + pageSize);
-			sw.WriteLine("img_dir = \"" + imageDir + "\"");
-			sw.WriteLine("thumb_prefix = \"" + thumbPrefix + "\"");
-			sw.WriteLine("fg_color = \"" + txtFontColorHex.Text + "\"");
-			sw.WriteLine("bg_color = \"" + txtBgColorHex.Text + "\"");
-			sw.WriteLine("link_hover = \"" + txtLinkHoverHex.Text + "\"");
-			sw.WriteLine("");
-			//產生相簿陣列
-			sw.WriteLine("Dim photo_list( " + (photoCount-1) + ")");
-			string tempFileName;
-			string shortName;
-			for(int i=0;i<photoCount;i++)
-			{
-				tempFileName = fileList.GetItemText(fileList.Items[i]);
-				// Expects a full path that contains the directory separator. The first step keeps
-				// the path from the last separator, and the second drops the separator. Example:
-				// "C:\pics\a.jpg" gives "\a.jpg", then "a.jpg" (on Mono, "/pics/a.jpg" the same).
-				shortName = tempFileName.Substring(tempFileName.LastIndexOf(Path.DirectorySeparatorChar),tempFileName.Length-tempFileName.LastIndexOf(Path.DirectorySeparatorChar));
-				shortName = shortName.Substring(1,shortName.Length-1);
-				// The short name is also the file name written to the images folder. Two sources
-				// with the same name from different folders write the same target, and the later
-				// one wins.
-				sw.WriteLine("photo_list(" + i + ") = \"" + shortName + "\"");
-			}
-			sw.WriteLine("%>");
-			sw.Close();
+				//開始製作相簿：config.asp
+				StreamWriter sw  = File.CreateText(savePath + Path.DirectorySeparatorChar + "config.asp");
+				// A double quote in the title would end the VBScript string literal in config.asp.
+				// Both characters are replaced with spaces.
+				albumTitle = albumTitle.Replace('"',' ');
+				albumTitle = albumTitle.Replace('\\',' ');
+				sw.WriteLine("<%");
+				sw.WriteLine("album_title = \"" + albumTitle + "\"");
+				sw.WriteLine("row = " + row);
+				sw.WriteLine("col = " + col);
+				sw.WriteLine("photo_count = " + photoCount);
+				sw.WriteLine("page_size = " + pageSize);
+				sw.WriteLine("img_dir = \"" + imageDir + "\"");
+				sw.WriteLine("thumb_prefix = \"" + thumbPrefix + "\"");
+				sw.WriteLine("fg_color = \"" + txtFontColorHex.Text + "\"");
+				sw.WriteLine("bg_color = \"" + txtBgColorHex.Text + "\"");
+				sw.WriteLine("link_hover = \"" + txtLinkHoverHex.Text + "\"");
+				sw.WriteLine("");
+				//產生相簿陣列
+				sw.WriteLine("Dim photo_list( " + (photoCount-1) + ")");
+				string tempFileName;
+				string shortName;
+				for(int i=0;i<photoCount;i++)
+				{
+					tempFileName = fileList.GetItemText(photoFiles[i]);
+					// Expects a full path that contains the directory separator. The first step keeps
+					// the path from the last separator, and the second drops the separator. Example:
+					// "C:\pics\a.jpg" gives "\a.jpg", then "a.jpg" (on Mono, "/pics/a.jpg" the same).
+					shortName = tempFileName.Substring(tempFileName.LastIndexOf(Path.DirectorySeparatorChar),tempFileName.Length-tempFileName.LastIndexOf(Path.DirectorySeparatorChar));
+					shortName = shortName.Substring(1,shortName.Length-1);
+					// The short name is also the file name written to the images folder. Two sources
+					// with the same name from different folders write the same target, and the later
+					// one wins.
+					sw.WriteLine("photo_list(" + i + ") = \"" + shortName + "\"");
+				}
+				sw.WriteLine("%>");
+				sw.Close();
 			
-			// Does nothing if the folder already exists.
-			Directory.CreateDirectory(savePath + Path.DirectorySeparatorChar + imageDir);
+				// Does nothing if the folder already exists.
+				Directory.CreateDirectory(savePath + Path.DirectorySeparatorChar + imageDir);
 
-			SetText(progressBar.Value + "% - 處理圖片...");
-			for(int i=0;i<photoCount;i++)
-			{
-				// Each photo adds 90/photoCount points in whole numbers. With 7 photos that is 12
-				// each, so 5 + 84 = 89 before the template steps. Above 90 photos the step is 0,
-				// and the bar only moves at the end.
-				SetProgressValue(progressBar.Value + 90/photoCount);
-				//計算縮圖的大小
-				tempFileName = fileList.GetItemText(fileList.Items[i]);
-				shortName = tempFileName.Substring(tempFileName.LastIndexOf(Path.DirectorySeparatorChar),tempFileName.Length-tempFileName.LastIndexOf(Path.DirectorySeparatorChar));
-				shortName = shortName.Substring(1,shortName.Length-1);
+				SetText(progressBar.Value + "% - 處理圖片...");
+				for(int i=0;i<photoCount;i++)
+				{
+					// Each photo adds 90/photoCount points in whole numbers. With 7 photos that is 12
+					// each, so 5 + 84 = 89 before the template steps. Above 90 photos the step is 0,
+					// and the bar only moves at the end.
+					SetProgressValue(progressBar.Value + 90/photoCount);
+					//計算縮圖的大小
+					tempFileName = fileList.GetItemText(photoFiles[i]);
+					shortName = tempFileName.Substring(tempFileName.LastIndexOf(Path.DirectorySeparatorChar),tempFileName.Length-tempFileName.LastIndexOf(Path.DirectorySeparatorChar));
+					shortName = shortName.Substring(1,shortName.Length-1);
 
-				SetText(progressBar.Value + "% - 處理圖片" + shortName);
+					SetText(progressBar.Value + "% - 處理圖片" + shortName);
 				
-				thumbSize = (int)intThumbSize.Value;
-				singleSize = (int)intSingleImageSize.Value;
+					thumbSize = (int)intThumbSize.Value;
+					singleSize = (int)intSingleImageSize.Value;
 
-				System.Drawing.Image preview;
-				try{
-					// config.asp is already written, so an unreadable file that is skipped here
-					// still appears in photo_list and in photo_count.
-					preview=System.Drawing.Image.FromFile(tempFileName);
-				}catch(Exception ex){
-					System.Windows.Forms.MessageBox.Show("您所選取的檔案(" + shortName + ")可能不是圖檔，程式會略過此檔案",ex.Message);
-					continue;
-				}
+					System.Drawing.Image preview;
+					try{
+						// config.asp is already written, so an unreadable file that is skipped here
+						// still appears in photo_list and in photo_count.
+						preview=System.Drawing.Image.FromFile(tempFileName);
+					}catch(Exception ex){
+						System.Windows.Forms.MessageBox.Show("您所選取的檔案(" + shortName + ")可能不是圖檔，程式會略過此檔案",ex.Message);
+						continue;
+					}
 				
-				//產生縮圖
-				if(preview.Height > intThumbSize.Value || preview.Width > intThumbSize.Value)
-				{
-					pThumbnail = resizeImage(preview,thumbSize);
-					pThumbnail.Save(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
-				}
-				else
-				{
-					// File.Copy without overwrite throws if the target exists, so any old copy is
-					// removed first.
-					if(File.Exists(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName)){
-						File.Delete(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName);
-					}
-					File.Copy(tempFileName,savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName);
-				}
-				// 產生檢視的影像大小
-				if(preview.Height > intSingleImageSize.Value || preview.Width > intSingleImageSize.Value)
-				{
-					sourceImg = resizeImage(preview,singleSize);
-					sourceImg.Save(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
-				}
-				else
-				{
-					if(File.Exists(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName)){
-						File.Delete(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName);
-					}
-					File.Copy(tempFileName,savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName);
-				}
-				if(pThumbnail != null) pThumbnail.Dispose();
-				if(sourceImg != null) sourceImg.Dispose();
-				if(preview != null) preview.Dispose();
-			}
-			for(int i=0;i<aspFile.Length;i++)
-			{
-				// Each of the three template files adds one point.
-				SetProgressValue(progressBar.Value + 1);
-				SetText(progressBar.Value + "% - 複製網頁" + aspFile[i]);
-				try{
-					if(File.Exists(savePath + Path.DirectorySeparatorChar + aspFile[i]))
+					//產生縮圖
+					if(preview.Height > intThumbSize.Value || preview.Width > intThumbSize.Value)
 					{
-						File.Delete(savePath + Path.DirectorySeparatorChar + aspFile[i]);
+						pThumbnail = resizeImage(preview,thumbSize);
+						pThumbnail.Save(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
 					}
-					// Templates are read from the working directory captured when the form was
-					// created. A failed copy shows a message, and the remaining files are still
-					// tried.
-					File.Copy(currentDir + Path.DirectorySeparatorChar + templateFolder + Path.DirectorySeparatorChar + aspFile[i],savePath + Path.DirectorySeparatorChar + aspFile[i]);
-				}catch(Exception ex){
-					System.Windows.Forms.MessageBox.Show("複製"+aspFile[i]+"檔案失敗",ex.Message);
+					else
+					{
+						// File.Copy without overwrite throws if the target exists, so any old copy is
+						// removed first.
+						if(File.Exists(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName)){
+							File.Delete(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName);
+						}
+						File.Copy(tempFileName,savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+thumbPrefix+shortName);
+					}
+					// 產生檢視的影像大小
+					if(preview.Height > intSingleImageSize.Value || preview.Width > intSingleImageSize.Value)
+					{
+						sourceImg = resizeImage(preview,singleSize);
+						sourceImg.Save(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName,System.Drawing.Imaging.ImageFormat.Jpeg);
+					}
+					else
+					{
+						if(File.Exists(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName)){
+							File.Delete(savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName);
+						}
+						File.Copy(tempFileName,savePath + Path.DirectorySeparatorChar + imageDir + Path.DirectorySeparatorChar+shortName);
+					}
+					if(pThumbnail != null) pThumbnail.Dispose();
+					if(sourceImg != null) sourceImg.Dispose();
+					if(preview != null) preview.Dispose();
 				}
-			}
+				for(int i=0;i<aspFile.Length;i++)
+				{
+					// Each of the three template files adds one point.
+					SetProgressValue(progressBar.Value + 1);
+					SetText(progressBar.Value + "% - 複製網頁" + aspFile[i]);
+					try{
+						if(File.Exists(savePath + Path.DirectorySeparatorChar + aspFile[i]))
+						{
+							File.Delete(savePath + Path.DirectorySeparatorChar + aspFile[i]);
+						}
+						// Templates are read from the working directory captured when the form was
+						// created. A failed copy shows a message, and the remaining files are still
+						// tried.
+						File.Copy(currentDir + Path.DirectorySeparatorChar + templateFolder + Path.DirectorySeparatorChar + aspFile[i],savePath + Path.DirectorySeparatorChar + aspFile[i]);
+					}catch(Exception ex){
+						System.Windows.Forms.MessageBox.Show("複製"+aspFile[i]+"檔案失敗",ex.Message);
+					}
+				}
 
-			SetProgressValue(100);
-			SetText("100% - 相簿製作完成");
-			MessageBox.Show("100% - 相簿製作完成。請將資料夾內的檔案上傳至支援ASP的網頁伺服器(學校提供的網頁空間)即可。");
-			if (makeAlbumTh.IsAlive) makeAlbumTh.Abort();
+				SetProgressValue(100);
+				SetText("100% - 相簿製作完成");
+				MessageBox.Show("100% - 相簿製作完成。請將資料夾內的檔案上傳至支援ASP的網頁伺服器(學校提供的網頁空間)即可。");
+			}
+			catch(Exception ex)
+			{
+				SetText(progressBar.Value + "% - 相簿製作失敗");
+				MessageBox.Show("相簿製作失敗，請確認儲存路徑可以寫入",ex.Message);
+			}
+			finally
+			{
+				SetMakeAlbumBtnEnabled(true);
+			}
+			Thread.CurrentThread.Abort();
 		}
 
 		// 檢查資料是否完整的function
@@ -461,8 +493,11 @@ namespace alubmBuilder
 		{
 			// Assigning Text here raises TextChanged again only when trimming or upper-casing
 			// changed it. The second pass finds nothing to change, so the recursion stops.
+			// Assigning Text moves the caret to the start, so it is put back afterwards.
+			int caret = txtFontColorHex.SelectionStart;
 			txtFontColorHex.Text = txtFontColorHex.Text.Trim();
 			txtFontColorHex.Text = txtFontColorHex.Text.ToUpper();
+			txtFontColorHex.SelectionStart = caret;
 			if(colorHexMasker(txtFontColorHex.Text) ){
 				fontColor.BackColor = HexToColor(txtFontColorHex.Text);
 				webPreview();
@@ -471,8 +506,10 @@ namespace alubmBuilder
 
 		private void txtBgColorHex_TextChanged(object sender, System.EventArgs e)
 		{
+			int caret = txtBgColorHex.SelectionStart;
 			txtBgColorHex.Text = txtBgColorHex.Text.Trim();
 			txtBgColorHex.Text = txtBgColorHex.Text.ToUpper();
+			txtBgColorHex.SelectionStart = caret;
 			if(colorHexMasker(txtBgColorHex.Text) ){
 				bgColor.BackColor = HexToColor(txtBgColorHex.Text);
 				webPreview();
@@ -480,8 +517,10 @@ namespace alubmBuilder
 		}
 		private void txtLinkHoverHex_TextChanged(object sender, System.EventArgs e)
 		{
+			int caret = txtLinkHoverHex.SelectionStart;
 			txtLinkHoverHex.Text = txtLinkHoverHex.Text.Trim();
 			txtLinkHoverHex.Text = txtLinkHoverHex.Text.ToUpper();
+			txtLinkHoverHex.SelectionStart = caret;
 			if(colorHexMasker(txtLinkHoverHex.Text) ){
 				linkHoverColor.BackColor = HexToColor(txtLinkHoverHex.Text);
 				webPreview();

@@ -88,4 +88,39 @@ public class AlbumTests
 			Assert.Empty(Directory.GetFileSystemEntries(album));
 		}
 	}
+
+	[Fact]
+	public void AFailedWriteIsShownAndWhileAnAlbumIsMadeItsButtonIsOffAndItsListIsKept()
+	{
+		using (TempDir dir = new TempDir())
+		using (Form1 form = Ui.Open())
+		{
+			Ui.Drop(form, dir.File("notes.txt", "not an image"), dir.Image("a.png", 8, 8));
+			string album = Path.Combine(dir.Path, "album");
+			Ui.Get<TextBox>(form, "txtAlbumTitle").Text = "校外教學";
+			Ui.Get<TextBox>(form, "txtSavePath").Text = album;
+			Button make = Ui.Get<Button>(form, "makeAlbumBtn");
+
+			// The chosen folder is gone.
+			var said = Ui.MakeAlbum(form);
+			Assert.StartsWith("相簿製作失敗", Assert.Single(said));
+			Assert.True(make.Enabled);
+
+			// While the album is made, its button is off, and the list is cleared while the skipped
+			// file's message holds the album half made.
+			Directory.CreateDirectory(album);
+			bool enabledMeanwhile = true;
+			said = Ui.MakeAlbum(form, dialog =>
+			{
+				form.Invoke((MethodInvoker)(() => Ui.Raise(Ui.Get<Button>(form, "button1"), "Click", EventArgs.Empty)));
+				dialog.Close();
+			}, () => enabledMeanwhile = make.Enabled);
+			Assert.Equal(2, said.Count);
+			Assert.Contains("notes.txt", said[0]);
+			Assert.StartsWith("100% - 相簿製作完成", said[1]);
+			Assert.False(enabledMeanwhile);
+			Assert.True(make.Enabled);
+			Assert.True(File.Exists(Path.Combine(album, "images", "a.png")));
+		}
+	}
 }

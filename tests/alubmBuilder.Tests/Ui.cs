@@ -101,13 +101,17 @@ static class Ui
 		return said;
 	}
 
-	/// <summary>On the third tab, clicks 產生相簿 and pumps messages until the album's worker thread ends.</summary>
-	public static List<string> MakeAlbum(Form1 form)
+	/// <summary>
+	/// On the third tab, clicks 產生相簿, runs clicked at once, and pumps messages until the album's
+	/// worker thread ends.
+	/// </summary>
+	public static List<string> MakeAlbum(Form1 form, Action<Form> answer = null, Action clicked = null)
 	{
 		Get<TabControl>(form, "tabControl").SelectedIndex = 2;
 		return Answering(() =>
 		{
 			Get<Button>(form, "makeAlbumBtn").PerformClick();
+			if (clicked != null) clicked();
 			Thread worker = Get<Thread>(form, "makeAlbumTh");
 			DateTime end = DateTime.Now.AddSeconds(60);
 			while (worker != null && worker.IsAlive && DateTime.Now < end)
@@ -115,7 +119,7 @@ static class Ui
 				Application.DoEvents();
 				Thread.Sleep(10);
 			}
-		});
+		}, answer);
 	}
 
 	static Form[] Dialogs()
