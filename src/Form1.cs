@@ -204,7 +204,7 @@ namespace alubmBuilder
 			// therefore skip the item after each removed one.
 			for (int i=fileList.Items.Count - 1;i>=0;i--) //因為是倒推法移去檔案清單所以在這邊要用倒推法
 			{  
-				if((fileList.GetSelected(i)))    
+				if(fileList.GetSelected(i))    
 				{                
 					fileList.Items.RemoveAt(i);  
 				}    
@@ -243,8 +243,8 @@ namespace alubmBuilder
 				if(preview.Height > previewPanel.Height || preview.Height > previewPanel.Width 
 					|| preview.Width > previewPanel.Height || preview.Width > previewPanel.Width)
 				{
-					double sizeRatio = Math.Min((double)previewPanel.Height / (double)preview.Height,
-						(double)previewPanel.Width / (double)preview.Width);
+					double sizeRatio = Math.Min((double)previewPanel.Height / preview.Height,
+						(double)previewPanel.Width / preview.Width);
 					previewPictureBox.Width = (int)(preview.Width * sizeRatio);
 					previewPictureBox.Height = (int)(preview.Height * sizeRatio);
 				}
@@ -570,8 +570,7 @@ namespace alubmBuilder
 		private bool colorHexMasker(string hex)
 		{
 			hex = hex.Trim();
-			char[] charHex = new char[7];
-			charHex = hex.ToCharArray();
+			char[] charHex = hex.ToCharArray();
 			for(int i=1;i<hex.Length;i++)
 			{
 				if( charHex[i] < '0' || charHex[i] > '9' )
@@ -661,17 +660,17 @@ namespace alubmBuilder
 			hexstr = hexstr.ToUpper();
 			char[] c = hexstr.ToCharArray();
 
-			for (x = (c.Length) - 1; x >= 0; x--)
+			for (x = c.Length - 1; x >= 0; x--)
 			{
 				if (c[x] >= '0' && c[x] <= '9')
 				{
 					// 48 is '0', and 55 maps 'A' to 10. Example: "1F" is 1*16 + 15 = 31. Any other
 					// character makes the whole result 0, and an empty string also gives 0.
-					intReturnMe += ((int)c[x] - (int)48) * ((int)Math.Pow((double)16, (double)((c.Length - 1) - x)));
+					intReturnMe += (c[x] - 48) * (int)Math.Pow(16, (c.Length - 1) - x);
 				}
 				else if (c[x] >= 'A' && c[x] <= 'F')
 				{
-					intReturnMe += ((int)c[x] - (int)55) * ((int)Math.Pow((double)16, (double)((c.Length - 1) - x)));
+					intReturnMe += (c[x] - 55) * (int)Math.Pow(16, (c.Length - 1) - x);
 				}
 				else
 				{
@@ -695,17 +694,17 @@ namespace alubmBuilder
 
 			// Collects hex digits least significant first, then reverses them. Example: 3615 gives
 			// F, 1, E, so the result is "E1F". 0 gives "0".
-			while ((hexint + 15) > (Math.Pow((double)16, (double)(cal - 1))))
+			while ((hexint + 15) > Math.Pow(16, cal - 1))
 			{
-				calnum = (int)(hexint % (Math.Pow((double)16, (double)cal)));
-				calnum = (int)(calnum / (Math.Pow((double)16, (double)(cal - 1))));
+				calnum = (int)(hexint % Math.Pow(16, cal));
+				calnum = (int)(calnum / Math.Pow(16, cal - 1));
 				if (calnum <= 9)
 				{
-					StrReturnMe += (char)((int)calnum + (int)48);
+					StrReturnMe += (char)(calnum + 48);
 				}
 				else
 				{
-					StrReturnMe += (char)((int)calnum + (int)55);
+					StrReturnMe += (char)(calnum + 55);
 				}
 				hexint = hexint - calnum;
 				cal += 1;
